@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+
+namespace Game19
+{
+	public class LocManager : LMMonoSingleton<LocManager>
+	{
+		private Dictionary<s, string> table = new Dictionary<s, string>();
+
+		private void Awake()
+		{
+			foreach (string line in File.ReadAllLines(Path.Combine(Application.streamingAssetsPath, "loc.txt")))
+			{
+				string[] parts = line.Split(',');
+				this.table[(s)int.Parse(parts[0])] = parts[1];
+			}
+		}
+
+		public string bui(s type)
+		{
+			string text;
+			this.table.TryGetValue(type, out text);
+			return text;
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace Game19
+{
+	public enum s
+	{
+	}
+}
