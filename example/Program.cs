@@ -30,7 +30,7 @@ public static class Program
         gameObject.SetActive(false);
         gameObject.AddComponent<Text>();
         UGUIGame19LocText label = gameObject.AddComponent<UGUIGame19LocText>();
-        label.locType = (s)1;
+        label.locType = (LocType)1;
         gameObject.SetActive(true);
         return label;
     }

@@ -13,11 +13,11 @@ public class JobTests
         Assert.Equal("Welcome", text.text);
         label.SetLocID(2);
         Assert.Equal("Hello, player\nGood luck", text.text);
-        label.ApplyLocType((s)3);
+        label.ApplyLocType((LocType)3);
         Assert.Equal("Game over", text.text);
         label.ApplyLocID(0);
         Assert.Equal("Welcome", text.text);
-        label.SetLocType((s)9);
+        label.SetLocType((LocType)9);
         Assert.Equal("", text.text);
         label.locID = 2;
         label.RefreshText();

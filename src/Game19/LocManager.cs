@@ -6,18 +6,18 @@ namespace Game19
 {
 	public class LocManager : LMMonoSingleton<LocManager>
 	{
-		private Dictionary<s, string> table = new Dictionary<s, string>();
+		private Dictionary<LocType, string> table = new Dictionary<LocType, string>();
 
 		private void Awake()
 		{
 			foreach (string line in File.ReadAllLines(Path.Combine(Application.streamingAssetsPath, "loc.txt")))
 			{
 				string[] parts = line.Split(',');
-				this.table[(s)int.Parse(parts[0])] = parts[1];
+				this.table[(LocType)int.Parse(parts[0])] = parts[1];
 			}
 		}
 
-		public string bui(s type)
+		public string bui(LocType type)
 		{
 			string text;
 			this.table.TryGetValue(type, out text);

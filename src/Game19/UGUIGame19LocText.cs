@@ -8,9 +8,9 @@ namespace Game19
 	{
 		public int locID;
 
-		public s locType;
+		public LocType locType;
 
-		public void SetLocType(s type)
+		public void SetLocType(LocType type)
 		{
 			// The type is stored in locID rather than locType, so it overrides the locType field
 			// until locID is set to zero or below.
@@ -34,7 +34,7 @@ namespace Game19
 			this.Refresh();
 		}
 
-		public void ApplyLocType(s type)
+		public void ApplyLocType(LocType type)
 		{
 			this.locID = (int)type;
 			this.Refresh();
@@ -45,7 +45,7 @@ namespace Game19
 			string text = string.Empty;
 			if (this.locID > 0)
 			{
-				text = LMMonoSingleton<LocManager>.GetInstance().bui((s)this.locID);
+				text = LMMonoSingleton<LocManager>.GetInstance().bui((LocType)this.locID);
 			}
 			else
 			{
@@ -83,7 +83,7 @@ namespace Game19
 			// to the locType field.
 			if (this.locID > 0)
 			{
-				text = LMMonoSingleton<LocManager>.GetInstance().bui((s)this.locID);
+				text = LMMonoSingleton<LocManager>.GetInstance().bui((LocType)this.locID);
 			}
 			else
 			{

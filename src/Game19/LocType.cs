@@ -1,6 +1,6 @@
 namespace Game19
 {
-	public enum s
+	public enum LocType
 	{
 	}
 }
