@@ -17,7 +17,7 @@ namespace Game19
 			}
 		}
 
-		public string bui(LocType type)
+		public string GetText(LocType type)
 		{
 			string text;
 			this.table.TryGetValue(type, out text);

@@ -45,11 +45,11 @@ namespace Game19
 			string text = string.Empty;
 			if (this.locID > 0)
 			{
-				text = LMMonoSingleton<LocManager>.GetInstance().bui((LocType)this.locID);
+				text = LMMonoSingleton<LocManager>.GetInstance().GetText((LocType)this.locID);
 			}
 			else
 			{
-				text = LMMonoSingleton<LocManager>.GetInstance().bui(this.locType);
+				text = LMMonoSingleton<LocManager>.GetInstance().GetText(this.locType);
 			}
 			if (text != null && text.Length > 0)
 			{
@@ -83,11 +83,11 @@ namespace Game19
 			// to the locType field.
 			if (this.locID > 0)
 			{
-				text = LMMonoSingleton<LocManager>.GetInstance().bui((LocType)this.locID);
+				text = LMMonoSingleton<LocManager>.GetInstance().GetText((LocType)this.locID);
 			}
 			else
 			{
-				text = LMMonoSingleton<LocManager>.GetInstance().bui(this.locType);
+				text = LMMonoSingleton<LocManager>.GetInstance().GetText(this.locType);
 			}
 			if (text != null && text.Length > 0)
 			{
