@@ -13,7 +13,7 @@ public class UIGame14ChatEmotionItem : MonoBehaviour
     {
         if (this.mFather != null)
         {
-            this.mFather.efq(base.gameObject, this.mSpriteName);
+            this.mFather.OnEmojiClick(base.gameObject, this.mSpriteName);
         }
     }
 
@@ -89,7 +89,7 @@ public class UIGame14ChatEmotionItem : MonoBehaviour
         // With no page assigned, a click does nothing.
         if (this.mFather != null)
         {
-            this.mFather.efq(base.gameObject, this.mSpriteName);
+            this.mFather.OnEmojiClick(base.gameObject, this.mSpriteName);
         }
     }
 

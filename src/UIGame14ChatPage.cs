@@ -12,7 +12,7 @@ public class UIGame14ChatPage : MonoBehaviour
         }
     }
 
-    public void efq(GameObject item, string emojName)
+    public void OnEmojiClick(GameObject item, string emojName)
     {
         this.mInputField.text += emojName;
     }
