@@ -30,15 +30,15 @@ public class UIGame14ChatEmotionItem : MonoBehaviour
     /// The first sprite with an exactly matching name wins; with no match the image keeps its
     /// previous sprite, but mSpriteName still takes the new name, so a click reports it anyway.
     /// </summary>
-    public void efc(FenbeNex.ChatEmojItem a, Sprite[] b)
+    public void SetEmoji(FenbeNex.ChatEmojItem item, Sprite[] sprites)
     {
-        string text = a.mEmojName;
+        string text = item.mEmojName;
         Sprite sprite = null;
-        for (int i = 0; i < b.Length; i++)
+        for (int i = 0; i < sprites.Length; i++)
         {
-            if (b[i].name == text)
+            if (sprites[i].name == text)
             {
-                sprite = b[i];
+                sprite = sprites[i];
                 break;
             }
         }
@@ -55,15 +55,15 @@ public class UIGame14ChatEmotionItem : MonoBehaviour
         this.mItemButton.onClick.AddListener(new UnityAction(this.OnItemButtonClick));
     }
 
-    public void zny(FenbeNex.ChatEmojItem lyn, Sprite[] lyo)
+    public void ApplyEmoji(FenbeNex.ChatEmojItem item, Sprite[] sprites)
     {
-        string text = lyn.mEmojName;
+        string text = item.mEmojName;
         Sprite sprite = null;
-        for (int i = 0; i < lyo.Length; i++)
+        for (int i = 0; i < sprites.Length; i++)
         {
-            if (lyo[i].name == text)
+            if (sprites[i].name == text)
             {
-                sprite = lyo[i];
+                sprite = sprites[i];
                 break;
             }
         }

@@ -8,7 +8,7 @@ public class UIGame14ChatPage : MonoBehaviour
         for (int i = 0; i < this.mEmotionItems.Length; i++)
         {
             this.mEmotionItems[i].mFather = this;
-            this.mEmotionItems[i].efc(this.mEmojItems[i], this.mEmotionSprites);
+            this.mEmotionItems[i].SetEmoji(this.mEmojItems[i], this.mEmotionSprites);
         }
     }
 

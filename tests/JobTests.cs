@@ -40,7 +40,7 @@ public class JobTests
         button.onClick.Invoke();
         Assert.Equal("smilesmile", input.text);
 
-        items[0].zny(new FenbeNex.ChatEmojItem { mEmojName = "wink" }, new Sprite[0]);
+        items[0].ApplyEmoji(new FenbeNex.ChatEmojItem { mEmojName = "wink" }, new Sprite[0]);
         button.onClick.Invoke();
         Assert.Equal("smile", items[0].GetComponent<Image>().sprite.name);
         Assert.Equal("smilesmilewink", input.text);
