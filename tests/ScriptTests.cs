@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class JobTests
+public class ScriptTests
 {
     [Fact]
     public void LabelShowsTheTextOfItsKey()
